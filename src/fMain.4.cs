@@ -24,7 +24,7 @@ namespace SyleNia
             // Moving focus off the control being edited ends that edit before any value is read,
             // so a NumericUpDown with typed but uncommitted text contributes its final Value.
             cmbModeOpen.Focus();
-            if (MessageBox.Show("Выгрузить настройки в файл?", SyleNia.Properties.Resources.fMain_GridTel_CellContentClick_Конфигуратор_Лидер_GSM, MessageBoxButtons.YesNo) == DialogResult.Yes)
+            if (MessageBox.Show("Выгрузить настройки в файл?", Properties.Resources.fMain_GridTel_CellContentClick_Конфигуратор_Лидер_GSM, MessageBoxButtons.YesNo) == DialogResult.Yes)
             {
                 SaveFileDialog sfdBin = new SaveFileDialog()
                                             {
@@ -137,14 +137,14 @@ namespace SyleNia
                             f.Write(b, 0, b.Length);
                             f.Flush();
                             MessageBox.Show("Настройки выгружены в файл " +
-                                            Environment.NewLine + sfdBin.FileName + ".", SyleNia.Properties.Resources.fMain_GridTel_CellContentClick_Конфигуратор_Лидер_GSM, MessageBoxButtons.OK);
+                                            Environment.NewLine + sfdBin.FileName + ".", Properties.Resources.fMain_GridTel_CellContentClick_Конфигуратор_Лидер_GSM, MessageBoxButtons.OK);
                         }
                     }
                     catch (Exception ex)
                     {
                         // Any exception from creating or writing the file is reported here with
                         // its message, and nothing is retried.
-                        MessageBox.Show("Ошибка записи в файл " + Environment.NewLine + ex.Message + ".", SyleNia.Properties.Resources.fMain_GridTel_CellContentClick_Конфигуратор_Лидер_GSM, MessageBoxButtons.OK);
+                        MessageBox.Show("Ошибка записи в файл " + Environment.NewLine + ex.Message + ".", Properties.Resources.fMain_GridTel_CellContentClick_Конфигуратор_Лидер_GSM, MessageBoxButtons.OK);
                     }
                 }
             }
@@ -153,7 +153,7 @@ namespace SyleNia
         private void bImportSet_Click(object sender, EventArgs e)
         {
             cmbModeOpen.Focus();
-            if (MessageBox.Show("Загрузить настройки из файла?", SyleNia.Properties.Resources.fMain_GridTel_CellContentClick_Конфигуратор_Лидер_GSM, MessageBoxButtons.YesNo) == DialogResult.Yes)
+            if (MessageBox.Show("Загрузить настройки из файла?", Properties.Resources.fMain_GridTel_CellContentClick_Конфигуратор_Лидер_GSM, MessageBoxButtons.YesNo) == DialogResult.Yes)
             {
                 OpenFileDialog sfdBin = new OpenFileDialog()
                                             {
@@ -189,7 +189,7 @@ namespace SyleNia
                             }
                             if (!bIsValid)
                             {
-                                MessageBox.Show("Файл " + sfdBin.FileName + Environment.NewLine + " не содеожит выгруженных настроек.", SyleNia.Properties.Resources.fMain_GridTel_CellContentClick_Конфигуратор_Лидер_GSM, MessageBoxButtons.OK);
+                                MessageBox.Show("Файл " + sfdBin.FileName + Environment.NewLine + " не содеожит выгруженных настроек.", Properties.Resources.fMain_GridTel_CellContentClick_Конфигуратор_Лидер_GSM, MessageBoxButtons.OK);
                                 // Returning inside the using block still closes the file, and no
                                 // control has been changed at this point.
                                 return;
@@ -260,14 +260,14 @@ namespace SyleNia
                             // lets them be written to the device.
                             btnWriteParametrs.Enabled = true;
                             MessageBox.Show("Настройки загружены из файла " +
-                                            Environment.NewLine + sfdBin.FileName + ".", SyleNia.Properties.Resources.fMain_GridTel_CellContentClick_Конфигуратор_Лидер_GSM, MessageBoxButtons.OK);
+                                            Environment.NewLine + sfdBin.FileName + ".", Properties.Resources.fMain_GridTel_CellContentClick_Конфигуратор_Лидер_GSM, MessageBoxButtons.OK);
                         }
                     }
                     catch (Exception ex)
                     {
                         // Failures while opening, reading or assigning the loaded values to
                         // controls all end up here.
-                        MessageBox.Show("Ошибка чтения из файла " + Environment.NewLine + ex.Message + ".", SyleNia.Properties.Resources.fMain_GridTel_CellContentClick_Конфигуратор_Лидер_GSM, MessageBoxButtons.OK);
+                        MessageBox.Show("Ошибка чтения из файла " + Environment.NewLine + ex.Message + ".", Properties.Resources.fMain_GridTel_CellContentClick_Конфигуратор_Лидер_GSM, MessageBoxButtons.OK);
                     }                  
                 }
             }
@@ -276,7 +276,7 @@ namespace SyleNia
         private void bDefaultSet_Click(object sender, EventArgs e)
         {
             cmbModeOpen.Focus();
-            if (MessageBox.Show("Загрузить заводские настройки?", SyleNia.Properties.Resources.fMain_GridTel_CellContentClick_Конфигуратор_Лидер_GSM, MessageBoxButtons.YesNo) == DialogResult.Yes)
+            if (MessageBox.Show("Загрузить заводские настройки?", Properties.Resources.fMain_GridTel_CellContentClick_Конфигуратор_Лидер_GSM, MessageBoxButtons.YesNo) == DialogResult.Yes)
             {
                 // Factory values leave every text field blank except the balance code "*102#".
                 // Balance checking is on with period 7, duration is 1, the first opening mode is
@@ -331,7 +331,7 @@ namespace SyleNia
                 // The factory values are set only in the form until they are written to the
                 // device.
                 btnWriteParametrs.Enabled = true;
-                MessageBox.Show("Заводские настройки загружены.", SyleNia.Properties.Resources.fMain_GridTel_CellContentClick_Конфигуратор_Лидер_GSM, MessageBoxButtons.OK);
+                MessageBox.Show("Заводские настройки загружены.", Properties.Resources.fMain_GridTel_CellContentClick_Конфигуратор_Лидер_GSM, MessageBoxButtons.OK);
             }
         }
 

@@ -3,24 +3,6 @@ namespace SyleNia
 public sealed partial class fMain : System.Windows.Forms.Form
 {
   /// <summary>
-  /// Обязательная переменная конструктора.
-  /// </summary>
-  private System.ComponentModel.IContainer components = null;
-	
-  /// <summary>
-  /// Освободить все используемые ресурсы.
-  /// </summary>
-  /// <param name="disposing">истинно, если управляемый ресурс должен быть удален; иначе ложно.</param>
-  protected override void Dispose(bool disposing)
-  {
-    if (disposing && (components != null))
-    {
-      components.Dispose();
-    }
-    base.Dispose(disposing);
-  }
-
-  /// <summary>
   /// Требуемый метод для поддержки конструктора - не изменяйте 
   /// содержимое этого метода с помощью редактора кода.
   /// </summary>
