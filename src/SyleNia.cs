@@ -202,6 +202,7 @@ namespace SyleNia
             _currentCommandType = eTypeCommand.None;
             _commandList = new List<CommandDevice>();
             _ports = SerialPort.GetPortNames();
+            Directory.CreateDirectory(Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData) + @"\Zentrovia\SyleNia");
             _tmrSend.Enabled = true;
             modeLog = false;
         }
