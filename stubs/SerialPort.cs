@@ -4,7 +4,8 @@
  * It offers the ports COM1 and COM2. The controller stand-in (Controller.cs) hangs on the port its
  * setting names; the other port is silent. A port can be open once at a time. Bytes written go to
  * the controller; what it sends back is buffered, and DataReceived is raised on the port's own
- * thread once bytes have arrived, never inside Write. Only the members the program uses are here.
+ * thread a few milliseconds after bytes have arrived, never inside Write. Only the members the
+ * program uses are here.
  */
 using System.Collections.Generic;
 using System.Text;
@@ -200,6 +201,8 @@ namespace System.IO.Ports
             while (true)
             {
                 _arrived.WaitOne();
+                // как по USB: байты доходят до программы через несколько миллисекунд после отправки
+                Thread.Sleep(5);
                 if (!_isOpen)
                 {
                     return;
