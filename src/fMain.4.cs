@@ -35,7 +35,7 @@ namespace SyleNia
                                                 RestoreDirectory = true,
                                                 ShowHelp = false,
                                                 CreatePrompt = true,
-                                                InitialDirectory = Environment.SpecialFolder.Personal.ToString()
+                                                InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.Personal)
                                             };
                 if (sfdBin.ShowDialog(this) == DialogResult.OK)
                 {
@@ -165,7 +165,7 @@ namespace SyleNia
                                                 ShowHelp = false, 
                                                 Multiselect = false, 
                                                 ShowReadOnly = false,
-                                                InitialDirectory = Environment.SpecialFolder.Personal.ToString()
+                                                InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.Personal)
                                             };
                 if (sfdBin.ShowDialog(this) == DialogResult.OK)
                 {
