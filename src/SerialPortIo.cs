@@ -92,7 +92,7 @@ namespace SyleNia
             var dataReceived = DataReceived;
             if (dataReceived != null)
             {
-                DataReceived(this, e);
+                dataReceived(this, e);
             }
         }
 

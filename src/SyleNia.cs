@@ -23,7 +23,8 @@ namespace SyleNia
 {
     /// <summary>
     /// The timer callbacks and the serial receive thread both read and write _currentCommandType,
-    /// _commandList and _usb; only SendNextCommand and AddCommandInList take a lock on the list.
+    /// _commandList and _usb; SendNextCommand, AddCommandInList and ChangeConnect take a lock on
+    /// the list.
     /// </summary>
     [DataContract]
     public class SyleNia
@@ -118,7 +119,8 @@ namespace SyleNia
         {
             get
             {
-                return _usb.PortName;
+                var usb = _usb;
+                return usb != null ? usb.PortName : "";
             }
         }
 
@@ -250,7 +252,7 @@ namespace SyleNia
                     // scan cycle starts, so the file holds only the latest cycle.
                     using (StreamWriter sw = new StreamWriter(string.Format("{0}\\FindLog.txt", Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData) + @"\Zentrovia\SyleNia"), false, Encoding.ASCII))
                     {
-                        sw.WriteLine("List ports  " + _ports.Aggregate((x, y) => x + "  " + y));
+                        sw.WriteLine("List ports  " + string.Join("  ", _ports));
                     }
                 }
 
@@ -745,8 +747,8 @@ namespace SyleNia
 
                 case eTypeCommand.SetTime:
                 case eTypeCommand.SetKeys:
-                    // Either reply code 3 or 5 is accepted for both set commands, and byte 3 must
-                    // be non-zero; otherwise the head stays Sended.
+                    // Either reply code 3 or 5 is accepted for both set commands; DataReceived is
+                    // raised only when byte 3 is non-zero, but a refusal completes the head too.
                     if (buf[2] == 3 || buf[2] == 5)
                     {
                         if (buf[3] > 0)
@@ -755,10 +757,23 @@ namespace SyleNia
                             {
                                 DataReceived(this, buf, _currentCommandType);
                             }
-
-                            SetStatusSendedCommand(eStatusCommand.Completed);
-                            _currentCommandType = eTypeCommand.None;
                         }
+
+                        SetStatusSendedCommand(eStatusCommand.Completed);
+                        _currentCommandType = eTypeCommand.None;
+                    }
+                    break;
+
+                case eTypeCommand.DelKeys:
+                    if (buf[2] == 8)
+                    {
+                        if (DataReceived != null)
+                        {
+                            DataReceived(this, buf, _currentCommandType);
+                        }
+
+                        SetStatusSendedCommand(eStatusCommand.Completed);
+                        _currentCommandType = eTypeCommand.None;
                     }
                     break;
 
@@ -768,9 +783,9 @@ namespace SyleNia
                         if (buf[3] > 0)
                         {
                             modeLog = !modeLog;
-                            SetStatusSendedCommand(eStatusCommand.Completed);
-                            _currentCommandType = eTypeCommand.None;
                         }
+                        SetStatusSendedCommand(eStatusCommand.Completed);
+                        _currentCommandType = eTypeCommand.None;
                     }
                     break;
             }
@@ -849,7 +864,10 @@ namespace SyleNia
                 _connection = curConnect;
                 // Queued commands are dropped on every disconnect and must be added again after
                 // reconnecting.
-                _commandList.Clear();
+                lock (_commandList)
+                {
+                    _commandList.Clear();
+                }
                 if (Disconnect != null)
                 {
                     Disconnect(this);
@@ -884,14 +902,15 @@ namespace SyleNia
             //команды добавляем только при наличии соединения
             if (_connection)
             {
-                // Commands offered while disconnected are dropped, yet true is always returned;
-                // the lock matches the one in SendNextCommand.
+                // Commands offered while disconnected are dropped and false is returned; the lock
+                // matches the one in SendNextCommand.
                 lock (_commandList)
                 {
                     _commandList.Add(command);
                 }   
+                return true;
             }
-            return true;
+            return false;
         }
 
         /// <summary>

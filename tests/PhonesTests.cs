@@ -149,6 +149,20 @@ namespace SyleNia.Tests
         }
 
         [Fact]
+        public void WritePhones_RefusedByDevice_QueueGoesOn()
+        {
+            // запись в слот 5000, которого нет: контроллер отвечает «не записано»
+            byte[] refused = new byte[38];
+            refused[0] = 38;
+            refused[2] = (byte)eCommand.SET_KEYS;
+            BitConverter.GetBytes((ushort)5000).CopyTo(refused, 3);
+            program.Device.AddCommandInList(new CommandDevice(refused));
+            program.Device.AddCommandInList(new CommandDevice(new byte[] { 4, 0, (byte)eCommand.GET_TIME, 0 }));
+            Assert.True(Ui.WaitFor(() => program.Device.CountCommand == 0, 5));
+            Assert.True(program.Device.Connection);
+        }
+
+        [Fact]
         public void Job10_PhonesFile_ExportImportAndRefuse()
         {
             string file = Path.Combine(Path.GetTempPath(), "sylenia-phones.txt");
