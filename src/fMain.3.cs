@@ -309,6 +309,7 @@
                 fLog f = new fLog(device);
                 f.FormClosed += f_FormClosed;
                 f.ShowDialog();
+                f.Dispose();
             }
         }
 
@@ -394,7 +395,7 @@
                 {
                     Filter = Resources.fMain_bExportKey_Click_Текстовые_файлы,
                     AddExtension = true,
-                    CheckFileExists = false,
+                    CheckFileExists = true,
                     CheckPathExists = true,
                     RestoreDirectory = true,
                     ShowHelp = false,
@@ -475,7 +476,7 @@
                 SaveFileDialog fdlg = new SaveFileDialog()
                 {
                     Filter = Resources.fMain_bExportEvent_Click_Файлы_с_разделителями____csv____csv_Файлы_Excel____xls____xls,
-                    DefaultExt = "xls",
+                    DefaultExt = "xlsx",
                     AddExtension = true,
                     CheckFileExists = false,
                     CheckPathExists = true,

@@ -127,9 +127,11 @@ namespace SyleNia.Tests
             Assert.True(Ui.WaitMessage("Журнал событий выгружен в текстовый файл", 5));
             Assert.Equal(rows.Select(r => string.Join(";", r)), File.ReadAllLines(csv, Encoding.GetEncoding(CultureInfo.InstalledUICulture.TextInfo.ANSICodePage)));
 
-            string xls = Path.Combine(Path.GetTempPath(), "sylenia-events.xls");
+            // тип «Файлы Excel» и имя без расширения: диалог дописывает расширение книги xlsx
+            string xls = Path.Combine(Path.GetTempPath(), "sylenia-events.xlsx");
             File.Delete(xls);
-            Ui.Files.Enqueue(xls);
+            Ui.FileType = 2;
+            Ui.Files.Enqueue(Path.ChangeExtension(xls, null));
             program.Click("bExportEvent");
             Assert.True(Ui.WaitFor(() => File.Exists(xls), 5));
             using (var excel = new ExcelPackage(new FileInfo(xls)))

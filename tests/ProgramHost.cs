@@ -2,7 +2,7 @@
  * Runs the program's window as Program.Main does, on one UI thread for the whole test run, with
  * the controller stand-in from stubs/ on COM2. A timer on that thread answers the program's message
  * boxes (Yes, or what a test queued) and keeps their texts, and fills its file dialogs with the
- * paths a test queued.
+ * paths (and the file type) a test queued.
  */
 using System;
 using System.Collections.Generic;
@@ -27,6 +27,10 @@ namespace SyleNia.Tests
 
         public static readonly Queue<DialogResult> Answers = new Queue<DialogResult>();
         public static readonly Queue<string> Files = new Queue<string>();
+        /// <summary>
+        /// The file type (1-based, as FilterIndex) to choose in the next file dialog; 0 leaves it.
+        /// </summary>
+        public static int FileType;
 
         static Ui()
         {
@@ -137,6 +141,11 @@ namespace SyleNia.Tests
                 {
                     answered.Add(form);
                     object dialog = Field(form, "owner");
+                    if (FileType > 0)
+                    {
+                        ((ComboBox)Field(dialog, "fileTypeComboBox")).SelectedIndex = FileType - 1;
+                        FileType = 0;
+                    }
                     ((ComboBox)Field(dialog, "fileNameComboBox")).Text = Files.Dequeue();
                     // нажатие может открыть ещё одно окно: не изнутри этого таймера
                     host.BeginInvoke(new Action(() => typeof(FileDialog).GetMethod("OnClickOpenSaveButton", Private).Invoke(dialog, new object[] { null, EventArgs.Empty })));
