@@ -293,7 +293,7 @@ namespace SyleNia
                             {
                                 using (StreamWriter sw = new StreamWriter(string.Format("{0}\\FindLog.txt", Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData) + @"\Zentrovia\SyleNia"), true, Encoding.ASCII))
                                 {
-                                    sw.WriteLine(DateTime.Now.ToString("dd.MM.yyyy HH:mm:ss fffff") + "  error with port " + _ports[_indexPort].ToString() + "   " + ex.Message);
+                                    sw.WriteLine(DateTime.Now.ToString("dd.MM.yyyy HH:mm:ss fffff") + "  error with port " + _ports[_indexPort] + "   " + ex.Message);
                                 }
                                 _countTickSend = 0;
                                 return;
@@ -565,8 +565,7 @@ namespace SyleNia
                     // complete when its last ten bytes are all 0xFE. No checksum is checked, and
                     // the timeout keeps running, so the whole list must arrive within 5 s (keys)
                     // or 20 s (events).
-                    var msBuf = new byte[len];
-                    msBuf = _ms.ToArray();
+                    var msBuf = _ms.ToArray();
                     if (msBuf.Length < len) break;
                     var crcBuf = new byte[len];
                     Array.Copy(msBuf, _ms.Length - len, crcBuf, 0, len);
@@ -646,8 +645,7 @@ namespace SyleNia
             // Checks the checksum; then, if byte 2 matches the reply code for the awaited type, it
             // stores the fields, raises DataReceived and completes the head command. A checksummed
             // reply with any other byte 2 still returns true and changes nothing.
-            int count = buf.Count();
-            if (count == 0) return false;
+            if (buf.Length == 0) return false;
             // Crc leaves out the last byte, so comparing its result with that byte checks the
             // whole packet.
             if (buf[buf.Length - 1] != Crc(buf)) return false;
@@ -922,8 +920,7 @@ namespace SyleNia
         {
             // The type is byte 2 of the packet cast to eTypeCommand, so the array must have at
             // least three bytes.
-            eTypeCommand type = (eTypeCommand)command[2];
-            return type;
+            return (eTypeCommand)command[2];
         }
 
         #endregion

@@ -29,7 +29,7 @@
                                         0x03, //id пакета
                                         0x00, 0x00, 0x00, 0x00, //абсолютное время
                                         0x00 };
-            UInt32 t = (UInt32)((TimeSpan)(DateTime.Now.Subtract(DateTime.Parse("01.01.2001 00:00:00")))).TotalSeconds;
+            UInt32 t = (UInt32)DateTime.Now.Subtract(DateTime.Parse("01.01.2001 00:00:00")).TotalSeconds;
             Array.Copy(BitConverter.GetBytes(t), 0, buf, 3, 4);
             Array.Copy(BitConverter.GetBytes((UInt16)buf.Length), 0, buf, 0, 2);
             device.AddCommandInList(new CommandDevice(buf));

@@ -211,14 +211,14 @@ namespace SyleNia
                             chkOnOffBalans.Checked = (b[130] != 0);
                             if (chkOnOffBalans.Checked)
                             {
-                                nudBalansPeriod.Value = (decimal)b[130];
+                                nudBalansPeriod.Value = b[130];
                             }
                             // NumericUpDown.Value and ComboBox.SelectedIndex throw when the stored
                             // byte is outside the control's range. The catch below reports that as
                             // a read error, and the controls assigned before that point keep their
                             // new values.
-                            nudDurationOpen.Value = (decimal)b[131];
-                            cmbModeOpen.SelectedIndex = (int)b[132];
+                            nudDurationOpen.Value = b[131];
+                            cmbModeOpen.SelectedIndex = b[132];
                             chkAddWithButton.Checked = (b[133] != 0);
                             tbMsg11.Text = System.Text.Encoding.BigEndianUnicode.GetString(b, 134, 40).Trim();
                             tbMsg12.Text = System.Text.Encoding.BigEndianUnicode.GetString(b, 174, 40).Trim();
