@@ -303,7 +303,7 @@ namespace SyleNia
                             // SendCommand overwrites the last byte with the checksum, 0xF2 here
                             // (0xFF minus 4+0+9+0). The connection is made only when the
                             // GetInfoDevice branch of AnalyzeResponse sees byte 2 equal to 9.
-                            byte[] buf = new byte[] { 0x04, 0x00, 0x09, 0x00 };
+                            byte[] buf = new byte[] { 0x04, 0x00, (byte)eTypeCommand.GetInfoDevice, 0x00 };
                             SendCommand(buf);
                         }
                         else
@@ -334,7 +334,7 @@ namespace SyleNia
                         {
                             if (!modeLog)
                             {
-                                byte[] buf = new byte[] { 0x04, 0x00, 0x09, 0x00 };
+                                byte[] buf = new byte[] { 0x04, 0x00, (byte)eTypeCommand.GetInfoDevice, 0x00 };
                                 SendCommand(buf);
                             }
                             _countTickSend = 0;
@@ -653,7 +653,7 @@ namespace SyleNia
             switch (_currentCommandType)
             {
                 case eTypeCommand.GetInfoDevice:
-                    if (buf[2] == 9)
+                    if (GetTypeCommand(buf) == eTypeCommand.GetInfoDevice)
                     {
                         // Info reply layout: bytes 3 to 10 hold the software version as text,
                         // bytes 11 to 14 the serial number shown as eight hex digits, and bytes 15
@@ -668,7 +668,7 @@ namespace SyleNia
                     break;
 
                 case eTypeCommand.GetSettings:
-                    if (buf[2] == 2)
+                    if (GetTypeCommand(buf) == eTypeCommand.GetSettings)
                     {
                         // Settings layout: a 5-byte ASCII password at 3, seven 16-byte phone
                         // numbers covering 8 to 119, a 10-byte balance number at 120, and single
@@ -713,7 +713,7 @@ namespace SyleNia
                     break;
 
                 case eTypeCommand.SetSettings:
-                    if (buf[2] == 1)
+                    if (GetTypeCommand(buf) == eTypeCommand.SetSettings)
                     {
                         if (DataReceived != null)
                         {
@@ -728,7 +728,7 @@ namespace SyleNia
                 case eTypeCommand.GetTime:
                     // Device time is a 32-bit count of seconds from 1 January 2001, read from
                     // bytes 3 to 6.
-                    if (buf[2] == 4)
+                    if (GetTypeCommand(buf) == eTypeCommand.GetTime)
                     {
                         uint time = BitConverter.ToUInt32(buf, 3);
                         _timeDevice = DateTime.Parse("01.01.2001 00:00:00").AddSeconds(time);
@@ -747,7 +747,7 @@ namespace SyleNia
                 case eTypeCommand.SetKeys:
                     // Either reply code 3 or 5 is accepted for both set commands; DataReceived is
                     // raised only when byte 3 is non-zero, but a refusal completes the head too.
-                    if (buf[2] == 3 || buf[2] == 5)
+                    if (GetTypeCommand(buf) == eTypeCommand.SetTime || GetTypeCommand(buf) == eTypeCommand.SetKeys)
                     {
                         if (buf[3] > 0)
                         {
@@ -763,7 +763,7 @@ namespace SyleNia
                     break;
 
                 case eTypeCommand.DelKeys:
-                    if (buf[2] == 8)
+                    if (GetTypeCommand(buf) == eTypeCommand.DelKeys)
                     {
                         if (DataReceived != null)
                         {
@@ -776,7 +776,7 @@ namespace SyleNia
                     break;
 
                 case eTypeCommand.ModeLog:
-                    if (buf[2] == 10)
+                    if (GetTypeCommand(buf) == eTypeCommand.ModeLog)
                     {
                         if (buf[3] > 0)
                         {

@@ -17,7 +17,7 @@
         private void bGetTime_Click(object sender, EventArgs e)
         {
             // Получить
-            byte[] buf = new byte[4] { 0x00, 0x00, 0x04, 0x00 };
+            byte[] buf = new byte[4] { 0x00, 0x00, (byte)eCommand.GET_TIME, 0x00 };
             Array.Copy(BitConverter.GetBytes((UInt16)buf.Length), 0, buf, 0, 2);
             device.AddCommandInList(new CommandDevice(buf));
         }
@@ -26,7 +26,7 @@
         {
             // Скопировать
             byte[] buf = new byte[8] {  0x00, 0x00, //размер
-                                        0x03, //id пакета
+                                        (byte)eTypeCommand.SetTime, //id пакета
                                         0x00, 0x00, 0x00, 0x00, //абсолютное время
                                         0x00 };
             UInt32 t = (UInt32)DateTime.Now.Subtract(DateTime.Parse("01.01.2001 00:00:00")).TotalSeconds;
@@ -303,7 +303,7 @@
         {
             if (e.KeyCode == Keys.L && e.Control)
             {
-                byte[] buf = new byte[5] { 0x00, 0x00, 0x0A, 0x01, 0x00 };
+                byte[] buf = new byte[5] { 0x00, 0x00, (byte)eTypeCommand.ModeLog, 0x01, 0x00 };
                 Array.Copy(BitConverter.GetBytes((UInt16)buf.Length), 0, buf, 0, 2);
                 device.AddCommandInList(new CommandDevice(buf));
                 fLog f = new fLog(device);
@@ -343,7 +343,7 @@
 
         private void f_FormClosed(object sender, FormClosedEventArgs e)
         {
-            byte[] buf = new byte[5] { 0x00, 0x00, 0x0A, 0x00, 0x00 };
+            byte[] buf = new byte[5] { 0x00, 0x00, (byte)eTypeCommand.ModeLog, 0x00, 0x00 };
             Array.Copy(BitConverter.GetBytes((UInt16)buf.Length), 0, buf, 0, 2);
             device.AddCommandInList(new CommandDevice(buf));
         }
