@@ -306,10 +306,10 @@
                 byte[] buf = new byte[5] { 0x00, 0x00, (byte)eTypeCommand.ModeLog, 0x01, 0x00 };
                 Array.Copy(BitConverter.GetBytes((UInt16)buf.Length), 0, buf, 0, 2);
                 device.AddCommandInList(new CommandDevice(buf));
-                fLog f = new fLog(device);
-                f.FormClosed += f_FormClosed;
-                f.ShowDialog();
-                f.Dispose();
+                fLog logForm = new fLog(device);
+                logForm.FormClosed += logForm_FormClosed;
+                logForm.ShowDialog();
+                logForm.Dispose();
             }
         }
 
@@ -341,7 +341,7 @@
                     }
         }
 
-        private void f_FormClosed(object sender, FormClosedEventArgs e)
+        private void logForm_FormClosed(object sender, FormClosedEventArgs e)
         {
             byte[] buf = new byte[5] { 0x00, 0x00, (byte)eTypeCommand.ModeLog, 0x00, 0x00 };
             Array.Copy(BitConverter.GetBytes((UInt16)buf.Length), 0, buf, 0, 2);

@@ -658,11 +658,11 @@ namespace SyleNia
             Array.Copy(Encoding.BigEndianUnicode.GetBytes(tbMsg31.Text.PadRight(20)), 0, command, 294, 40);
             Array.Copy(Encoding.BigEndianUnicode.GetBytes(tbMsg32.Text.PadRight(20)), 0, command, 334, 40);
 
-            var bytMag = new BitArray(new[]
+            var notifyBits = new BitArray(new[]
                 {chb11.Checked, chb12.Checked, chb13.Checked, chb14.Checked, chb15.Checked, chb16.Checked, false, false,
                     chb21.Checked, chb22.Checked, chb23.Checked, chb24.Checked, chb25.Checked, chb26.Checked, false, false,
                     chb31.Checked, chb32.Checked, chb33.Checked, chb34.Checked, chb35.Checked, chb36.Checked, false, false});
-            bytMag.CopyTo(command, 374);
+            notifyBits.CopyTo(command, 374);
 
             Array.Copy(BitConverter.GetBytes((ushort)command.Length), 0, command, 0, 2);
             device.AddCommandInList(new CommandDevice(command));

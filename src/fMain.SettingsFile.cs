@@ -100,26 +100,26 @@ namespace SyleNia
                     // at position i%8, least significant first. Each group of six checkboxes
                     // therefore uses bits 0–5 of its own byte, and bits 6–7 stay zero. Example:
                     // with chb11 and chb13 checked, byte 374 = 5.
-                    BitArray newtt = new BitArray(new bool[24]);
-                    newtt[0] = chb11.Checked;
-                    newtt[1] = chb12.Checked;
-                    newtt[2] = chb13.Checked;
-                    newtt[3] = chb14.Checked;
-                    newtt[4] = chb15.Checked;
-                    newtt[5] = chb16.Checked;
-                    newtt[8] = chb21.Checked;
-                    newtt[9] = chb22.Checked;
-                    newtt[10] = chb23.Checked;
-                    newtt[11] = chb24.Checked;
-                    newtt[12] = chb25.Checked;
-                    newtt[13] = chb26.Checked;
-                    newtt[16] = chb31.Checked;
-                    newtt[17] = chb32.Checked;
-                    newtt[18] = chb33.Checked;
-                    newtt[19] = chb34.Checked;
-                    newtt[20] = chb35.Checked;
-                    newtt[21] = chb36.Checked;
-                    newtt.CopyTo(b, 374);
+                    BitArray notifyBits = new BitArray(new bool[24]);
+                    notifyBits[0] = chb11.Checked;
+                    notifyBits[1] = chb12.Checked;
+                    notifyBits[2] = chb13.Checked;
+                    notifyBits[3] = chb14.Checked;
+                    notifyBits[4] = chb15.Checked;
+                    notifyBits[5] = chb16.Checked;
+                    notifyBits[8] = chb21.Checked;
+                    notifyBits[9] = chb22.Checked;
+                    notifyBits[10] = chb23.Checked;
+                    notifyBits[11] = chb24.Checked;
+                    notifyBits[12] = chb25.Checked;
+                    notifyBits[13] = chb26.Checked;
+                    notifyBits[16] = chb31.Checked;
+                    notifyBits[17] = chb32.Checked;
+                    notifyBits[18] = chb33.Checked;
+                    notifyBits[19] = chb34.Checked;
+                    notifyBits[20] = chb35.Checked;
+                    notifyBits[21] = chb36.Checked;
+                    notifyBits.CopyTo(b, 374);
                     // The length is written in the machine's byte order, which is low byte first
                     // on little-endian Windows, so 378 becomes 0x7A, 0x01. Import reads it back
                     // with BitConverter.ToInt16 and compares it with the actual file size.
@@ -155,7 +155,7 @@ namespace SyleNia
             cmbModeOpen.Focus();
             if (MessageBox.Show("Загрузить настройки из файла?", Properties.Resources.fMain_GridTel_CellContentClick_Конфигуратор_Лидер_GSM, MessageBoxButtons.YesNo) == DialogResult.Yes)
             {
-                OpenFileDialog sfdBin = new OpenFileDialog()
+                OpenFileDialog ofdBin = new OpenFileDialog()
                                             {
                                                 Filter = "Бинарные файлы (*.bin)|*.bin",
                                                 AddExtension = true,
@@ -167,11 +167,11 @@ namespace SyleNia
                                                 ShowReadOnly = false,
                                                 InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.Personal)
                                             };
-                if (sfdBin.ShowDialog(this) == DialogResult.OK)
+                if (ofdBin.ShowDialog(this) == DialogResult.OK)
                 {
                     try
                     {
-                        using (FileStream f = File.OpenRead(sfdBin.FileName))
+                        using (FileStream f = File.OpenRead(ofdBin.FileName))
                         {
                             // The buffer is sized to the whole file and filled by a single Read
                             // call.
@@ -189,7 +189,7 @@ namespace SyleNia
                             }
                             if (!bIsValid)
                             {
-                                MessageBox.Show("Файл " + sfdBin.FileName + Environment.NewLine + " не содеожит выгруженных настроек.", Properties.Resources.fMain_GridTel_CellContentClick_Конфигуратор_Лидер_GSM, MessageBoxButtons.OK);
+                                MessageBox.Show("Файл " + ofdBin.FileName + Environment.NewLine + " не содеожит выгруженных настроек.", Properties.Resources.fMain_GridTel_CellContentClick_Конфигуратор_Лидер_GSM, MessageBoxButtons.OK);
                                 // Returning inside the using block still closes the file, and no
                                 // control has been changed at this point.
                                 return;
@@ -260,7 +260,7 @@ namespace SyleNia
                             // lets them be written to the device.
                             btnWriteParametrs.Enabled = true;
                             MessageBox.Show("Настройки загружены из файла " +
-                                            Environment.NewLine + sfdBin.FileName + ".", Properties.Resources.fMain_GridTel_CellContentClick_Конфигуратор_Лидер_GSM, MessageBoxButtons.OK);
+                                            Environment.NewLine + ofdBin.FileName + ".", Properties.Resources.fMain_GridTel_CellContentClick_Конфигуратор_Лидер_GSM, MessageBoxButtons.OK);
                         }
                     }
                     catch (Exception ex)
