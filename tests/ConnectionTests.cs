@@ -1,5 +1,5 @@
 /*
- * Jobs 3 and 4: finding the controller, and losing it.
+ * Finding the controller, and losing it.
  */
 using System.Drawing;
 using System.Windows.Forms;
@@ -19,7 +19,7 @@ namespace SyleNia.Tests
         }
 
         [Fact]
-        public void Job03_Connect_ShowsDeviceAndReadsSettingsPhonesAndTime()
+        public void Connect_ShowsDeviceAndReadsSettingsPhonesAndTime()
         {
             Assert.Equal(Color.SpringGreen, Ui.Run(() => program.Get<ToolStripStatusLabel>("tsConnect").BackColor));
             Assert.Equal("SW GSM 1.05, HW 2, SN 0017A3C5   COM2", Ui.Run(() => program.Get<ToolStripStatusLabel>("tsslVersion").Text));
@@ -30,7 +30,7 @@ namespace SyleNia.Tests
         }
 
         [Fact]
-        public void Job04_Disconnect_DropsSilentDeviceAndSearchesAgain()
+        public void Disconnect_DropsSilentDeviceAndSearchesAgain()
         {
             Controller.Instance.Plugged = false;
             try

@@ -1,5 +1,5 @@
 /*
- * Jobs 12 to 14: the event journal with the controller connected.
+ * The event journal with the controller connected.
  */
 using System;
 using System.Globalization;
@@ -39,7 +39,7 @@ namespace SyleNia.Tests
         }
 
         [Fact]
-        public void Job12_Journal_ReadAndDecoded()
+        public void Journal_ReadAndDecoded()
         {
             ReadJournal();
             string[][] rows = Rows();
@@ -93,7 +93,7 @@ namespace SyleNia.Tests
         }
 
         [Fact]
-        public void Job13_JournalFilter_FindAndClear()
+        public void JournalFilter_FindAndClear()
         {
             ReadJournal();
             int all = Rows().Length;
@@ -114,7 +114,7 @@ namespace SyleNia.Tests
         }
 
         [Fact]
-        public void Job14_JournalExport_CsvAndExcel()
+        public void JournalExport_CsvAndExcel()
         {
             ReadJournal();
             string[][] rows = Rows();

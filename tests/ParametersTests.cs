@@ -1,5 +1,5 @@
 /*
- * Jobs 5, 6, 7 and 17: the parameters page with the controller connected.
+ * The parameters page with the controller connected.
  */
 using System;
 using System.IO;
@@ -27,7 +27,7 @@ namespace SyleNia.Tests
         }
 
         [Fact]
-        public void Job05_Parameters_RefreshReadsThemAgain()
+        public void Parameters_RefreshReadsThemAgain()
         {
             string password = program.Device.Password;
             Ui.Run(() => Text("tbPassword").Text = "777");
@@ -38,7 +38,7 @@ namespace SyleNia.Tests
         }
 
         [Fact]
-        public void Job06_WriteParameters_DeviceKeepsThem()
+        public void WriteParameters_DeviceKeepsThem()
         {
             Ui.Run(() =>
             {
@@ -74,7 +74,7 @@ namespace SyleNia.Tests
         }
 
         [Fact]
-        public void Job07_SettingsFile_ExportImportRefuseAndFactory()
+        public void SettingsFile_ExportImportRefuseAndFactory()
         {
             string file = Path.Combine(Path.GetTempPath(), "sylenia-settings.bin");
             File.Delete(file);
@@ -106,7 +106,7 @@ namespace SyleNia.Tests
     
 
         [Fact]
-        public void Job17_InputRules_DigitsNotifyCheckboxesAndBalance()
+        public void InputRules_DigitsNotifyCheckboxesAndBalance()
         {
             Func<string, char, bool> refused = (name, key) =>
             {

@@ -1,5 +1,5 @@
 /*
- * Jobs 8 to 11: the access phone list with the controller connected.
+ * The access phone list with the controller connected.
  */
 using System;
 using System.Drawing;
@@ -72,7 +72,7 @@ namespace SyleNia.Tests
         }
 
         [Fact]
-        public void Job08_Phones_EditAndClear()
+        public void Phones_EditAndClear()
         {
             EditPhone(4, "+79001112205");
             EditDescription(4, "Ivanov");
@@ -116,7 +116,7 @@ namespace SyleNia.Tests
         }
 
         [Fact]
-        public void Job09_WritePhones_DeviceKeepsThem()
+        public void WritePhones_DeviceKeepsThem()
         {
             EditPhone(19, "+79007654321");
             EditDescription(19, "Petrov");
@@ -163,7 +163,7 @@ namespace SyleNia.Tests
         }
 
         [Fact]
-        public void Job10_PhonesFile_ExportImportAndRefuse()
+        public void PhonesFile_ExportImportAndRefuse()
         {
             string file = Path.Combine(Path.GetTempPath(), "sylenia-phones.txt");
             File.Delete(file);
@@ -193,7 +193,7 @@ namespace SyleNia.Tests
         }
 
         [Fact]
-        public void Job11_PhonesFilter_FindAndClear()
+        public void PhonesFilter_FindAndClear()
         {
             EditPhone(39, "+79004440040");
             TextBox find = program.Get<TextBox>("tbFind");

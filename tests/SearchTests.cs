@@ -1,5 +1,5 @@
 /*
- * Jobs 1 and 2: the program started with no controller plugged in.
+ * The program started with no controller plugged in.
  */
 using System;
 using System.Drawing;
@@ -26,7 +26,7 @@ namespace SyleNia.Tests
         }
 
         [Fact]
-        public void Job01_Start_SearchesEachPortWithRedIndicatorAndLogsThem()
+        public void Start_SearchesEachPortWithRedIndicatorAndLogsThem()
         {
             Assert.True(Ui.WaitFor(() => program.Form.Visible, 10));
             Assert.Equal("Поиск устройства ...", Ui.Run(() => program.Get<ToolStripDropDownButton>("tsLablPrBar").Text));
@@ -40,7 +40,7 @@ namespace SyleNia.Tests
         }
 
         [Fact]
-        public void Job02_HelpLink_AppearsAfter20SecondsAndOpensPageBesideProgram()
+        public void HelpLink_AppearsAfter20SecondsAndOpensPageBesideProgram()
         {
             LinkLabel link = program.Get<LinkLabel>("linkLabel");
             Assert.True(Ui.WaitFor(() => program.Form.Visible, 10));

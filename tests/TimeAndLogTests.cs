@@ -1,5 +1,5 @@
 /*
- * Jobs 15 and 16: the device clock, and the device log window.
+ * The device clock, and the device log window.
  */
 using System;
 using System.Globalization;
@@ -21,7 +21,7 @@ namespace SyleNia.Tests
         }
 
         [Fact]
-        public void Job15_Time_SetToComputerAndReadBack()
+        public void Time_SetToComputerAndReadBack()
         {
             program.Show("tPage3");
             Label device = program.Get<Label>("ldtDevice");
@@ -35,7 +35,7 @@ namespace SyleNia.Tests
         }
 
         [Fact]
-        public void Job16_DeviceLog_CtrlLShowsLogUntilClosed()
+        public void DeviceLog_CtrlLShowsLogUntilClosed()
         {
             Ui.Post(() => program.Call("fMain_KeyDown", program.Form, new KeyEventArgs(Keys.Control | Keys.L)));
             fLog log = null;
